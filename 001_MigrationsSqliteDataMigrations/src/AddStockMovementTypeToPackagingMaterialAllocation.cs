@@ -1,0 +1,11 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class AddStockMovementTypeToPackagingMaterialAllocation : Migration
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using Backoffice.UI.ViewModels;
+using Shared.DI.Infrastructure;
+using Shared.Wpf.Components;
+using Shared.Wpf.Extensions;
+
+namespace Backoffice.UI.Views;
+
+public partial class TraceabilityOldWindow : BackofficeWindow
+{
+    public TraceabilityOldWindow()
+    {
+        InitializeComponent();
+        // The view model comes from the service container; GetRequiredService throws if
+        // TraceabilityOldVM is not registered, so the window cannot open without it.
+        var viewModel = ServiceLocator.GetRequiredService<TraceabilityOldVM>();
+        DataContext = viewModel;
+    }
+}
