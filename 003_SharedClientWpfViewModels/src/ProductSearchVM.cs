@@ -11,7 +11,8 @@ using Shared.DI.Infrastructure;
 using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
-using Shared.Ui.Enums;
+using Shared.Client.Enums;
+using Shared.Client.Interfaces;
 using Shared.Ui.Interfaces;
 
 namespace Shared.Client.Wpf.ViewModels;
@@ -22,7 +23,7 @@ public partial class ProductSearchVM : ObservableObject
     private readonly IEntityEventStore _entityEventStore;
     private readonly IInventoryService _inventoryService;
     private readonly ILogger<ProductSearchVM> _logger;
-    private readonly IMessageDialogService _messageDialogService;
+    private readonly IMessageDialogManager _messageDialogService;
     private readonly IProductTypeService _productTypeService;
     private readonly IUIThreadHelper _uiThreadHelper;
     private readonly ProductFilter? _filter;
@@ -60,7 +61,7 @@ public partial class ProductSearchVM : ObservableObject
         _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
         _inventoryService = ServiceLocator.GetRequiredService<IInventoryService>();
         _logger = ServiceLocator.GetRequiredService<ILogger<ProductSearchVM>>();
-        _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
+        _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogManager>();
         _productTypeService = ServiceLocator.GetRequiredService<IProductTypeService>();
         _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
 
@@ -101,7 +102,7 @@ public partial class ProductSearchVM : ObservableObject
         catch (Exception ex)
         {
             _logger.LogError(ex, nameof(InitializeAsync));
-            _messageDialogService.Show(ex.Message, "Erro interno", MessageDialogButton.Ok, MessageDialogIcon.Error);
+            _messageDialogService.Show(ex.Message, "Erro interno", MessageDialogButton.OK, MessageDialogIcon.Error);
             // RequestClose may still be unassigned if this fails before the view subscribes, in
             // which case nothing closes.
             RequestClose?.Invoke(false, null);

@@ -1,4 +1,3 @@
-using Data.Context.Interfaces;
 using Shared.Common.Entities;
 using Shared.Data.DbContexts;
 using Shared.DB.Interfaces;

@@ -590,8 +590,8 @@ public sealed class EfGraphLoader
             var missing = ids.Where(id => !map.ContainsKey(id)).Distinct().ToArray();
             if (missing.Length > 0)
             {
-                var invoker = _repoInvokerCache.GetOrAdd(entityType, static t => RepoInvoker.Create(t));
                 var repoObj = _repos.GetRepo(entityType);
+                var invoker = _repoInvokerCache.GetOrAdd(entityType, t => RepoInvoker.Create(t, repoObj.GetType()));
 
                 var loaded = await invoker.GetByIds(repoObj, missing, ct).ConfigureAwait(false);
 
@@ -897,12 +897,10 @@ public sealed class EfGraphLoader
 
         /// <summary>
         /// Builds one compiled call to GetByIds for an entity type. The result is cached per type
-        /// in _repoInvokerCache, and the repository object is cast to Repo&lt;T&gt; on every call.
+        /// in _repoInvokerCache, and the repository object is cast to its own type on every call.
         /// </summary>
-        public static RepoInvoker Create(Type entityClrType)
+        public static RepoInvoker Create(Type entityClrType, Type repoType)
         {
-            var repoType = typeof(Repo<>).MakeGenericType(entityClrType);
-
             // Find candidates
             var candidates = repoType.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
                 .Where(m => m.Name == nameof(Repo<object>.GetByIds))
@@ -1035,7 +1033,7 @@ public sealed class EfGraphLoader
             => Task.FromResult<IReadOnlyList<object>>(result.Cast<object>().ToList());
     }
 
-    // Stand-in to ensure type token exists; repository is expected to implement GetByIds for each entity type.
+    // Names the GetByIds method that the invoker looks for on each entity type's repository.
     private sealed class Repo<TEntity> where TEntity : class
     {
         public Task<List<TEntity>> GetByIds(IEnumerable<Guid> ids, CancellationToken ct = default) => Task.FromResult(new List<TEntity>());

@@ -1,0 +1,8 @@
+using Shared.Common.Entities;
+
+namespace Shared.Interfaces;
+
+public interface IProductTypeService
+{
+    Task<List<ProductType>> GetAllAsync(string[]? includes = null, bool includeDeleted = false);
+}
