@@ -10,7 +10,7 @@ namespace Shared.DB.Repositories;
 
 /// <summary>
 /// Reads and writes one entity type. Soft-deleted rows are left out unless asked for, and the
-/// search text is matched against every field in <see cref="SearchFields"/>.
+/// search text is matched, ignoring case, against every field in <see cref="SearchFields"/>.
 /// </summary>
 public abstract class DBBaseEntityRepository<T>(AppDbContext dbContext) : IBaseEntityRepository<T> where T : BaseDbEntity
 {
@@ -99,9 +99,12 @@ public abstract class DBBaseEntityRepository<T>(AppDbContext dbContext) : IBaseE
             if (value.Type != typeof(string))
                 value = Expression.Call(value, value.Type.GetMethod(nameof(ToString), Type.EmptyTypes)!);
 
-            Expression contains = Expression.Call(value, typeof(string).GetMethod(nameof(string.Contains), [typeof(string)])!, text.Body);
+            Expression contains = Expression.Call(Lower(value), typeof(string).GetMethod(nameof(string.Contains), [typeof(string)])!, Lower(text.Body));
             match = match is null ? contains : Expression.OrElse(match, contains);
         }
         return query.Where(Expression.Lambda<Func<T, bool>>(match!, entity));
+
+        // The match ignores case.
+        static Expression Lower(Expression value) => Expression.Call(value, typeof(string).GetMethod(nameof(string.ToLower), Type.EmptyTypes)!);
     }
 }
