@@ -1,17 +1,12 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Shared.Common.Entities;
-using Shared.Common.EventPayloads;
-using Shared.Common.Events;
 using Shared.Common.Models;
 using Shared.DI.Infrastructure;
-using Shared.Events.Contracts;
-using Shared.Events.Definition.IO;
 using Shared.Interfaces;
-using Shared.Services;
-using Shared.Ui.Enums;
+using Shared.Client.Enums;
+using Shared.Client.Interfaces;
 using Shared.Ui.Interfaces;
-using Shared.Ui.ViewModels;
 using Shared.Wpf.GroupDescriptions;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -23,7 +18,7 @@ namespace Backoffice.UI.ViewModels;
 
 public partial class OldProductUomDetailVM : ObservableObject
 {
-    private readonly IMessageDialogService _messageDialogService;
+    private readonly IMessageDialogManager _messageDialogService;
     private readonly IUIThreadHelper _uiThreadHelper;
     private readonly IUOMService _uomService;
 
@@ -46,7 +41,7 @@ public partial class OldProductUomDetailVM : ObservableObject
 
     public OldProductUomDetailVM(Product product, ProductUom productUom = null)
     {
-        _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
+        _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogManager>();
         _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
         _uomService = ServiceLocator.GetRequiredService<IUOMService>();
 

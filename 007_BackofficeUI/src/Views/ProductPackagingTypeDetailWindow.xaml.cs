@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using Backoffice.UI.ViewModels;
 using Microsoft.Extensions.Logging;
-using Reporting.Options;
 using Shared.Common.Entities;
 using Shared.Ui;
 using Shared.Wpf.Components;

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using Backoffice.UI.ViewModels;
 using Microsoft.Extensions.Logging;
-using Reporting.Options;
 using Shared.Ui;
 using Shared.Wpf.Components;
 
@@ -18,14 +17,14 @@ public partial class TraceabilityDemoWindow : BackofficeWindow
     {
         InitializeComponent();
 
-        var vm = new TraceabilityDemoVM();
+        var vm = new TraceabilityVM();
         DataContext = vm;
 
         // Loading is deferred to Loaded so the tree fills after the window is shown; an exception
         // here surfaces on the dispatcher because the handler is async void.
         Loaded += async (_, __) =>
         {
-            if (DataContext is TraceabilityDemoVM viewModel)
+            if (DataContext is TraceabilityVM viewModel)
                 await viewModel.InitializeAsync();
         };
     }
@@ -37,7 +36,7 @@ public partial class TraceabilityDemoWindow : BackofficeWindow
     private void TreeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
     {
         // A selected item that is not a TraceNodeView, or no selection, sets SelectedNode to null.
-        if (DataContext is TraceabilityDemoVM viewModel)
+        if (DataContext is TraceabilityVM viewModel)
             viewModel.SelectedNode = e.NewValue as TraceNodeView;
     }
 }

@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using Backoffice.UI.ViewModels;
 using Shared.DI.Infrastructure;
 using Shared.Wpf.Components;
-using Shared.Wpf.Extensions;
 
 namespace Backoffice.UI.Views;
 
@@ -12,8 +11,8 @@ public partial class TraceabilityOldWindow : BackofficeWindow
     {
         InitializeComponent();
         // The view model comes from the service container; GetRequiredService throws if
-        // TraceabilityOldVM is not registered, so the window cannot open without it.
-        var viewModel = ServiceLocator.GetRequiredService<TraceabilityOldVM>();
+        // TraceabilityVM is not registered, so the window cannot open without it.
+        var viewModel = ServiceLocator.GetRequiredService<TraceabilityVM>();
         DataContext = viewModel;
     }
 }

@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using Backoffice.UI.ViewModels;
 using Shared.DI.Infrastructure;
 using Shared.Wpf.Components;
-using Shared.Wpf.Extensions;
 
 namespace Backoffice.UI.Views;
 
