@@ -1,6 +1,7 @@
 using Shared.Client.Enums;
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
+using Shared.Common.Models;
 using Shared.Common.Validators;
 using Xunit;
 
@@ -19,6 +20,23 @@ public class ClientRuleTests
         Assert.False(without.IsValid);
         Assert.False(string.IsNullOrEmpty(without.Reason));
         Assert.True(with.IsValid);
+    }
+
+    [Fact]
+    public void A_product_unit_model_turns_changed_when_its_unit_changes()
+    {
+        var kilo = new UOM { Id = Guid.NewGuid(), Code = "KG" };
+        var box = new UOM { Id = Guid.NewGuid(), Code = "CX" };
+        var productUom = new ProductUom { Id = Guid.NewGuid(), UOMId = kilo.Id, UOM = kilo };
+
+        ProductUomModel model = ProductUomModel.New(productUom);
+        Assert.False(model.IsChanged);
+
+        model.UOM = box;
+        ProductUom edited = model.GetEntity();
+
+        Assert.True(model.IsChanged);
+        Assert.Equal((productUom.Id, box.Id, "CX"), (edited.Id, edited.UOMId, edited.UOM?.Code));
     }
 
     [Fact]

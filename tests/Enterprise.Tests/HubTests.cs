@@ -54,5 +54,14 @@ public class HubTests(ServerFixture server)
         Assert.Equal(1, await service.GetNextSequenceNumberAsync(null, null, day));
         Assert.Equal(2, await service.GetNextSequenceNumberAsync(null, null, day));
         Assert.Equal(1, await service.GetNextSequenceNumberAsync(series, null, day));
+
+        // A deleted counter no longer counts: the next number starts again at 1.
+        using (var db = server.OpenDatabase())
+        {
+            foreach (var counter in db.LotSequenceCounters.Where(c => c.SeriesId == series && c.PackingCenterLocationId == centre))
+                counter.IsDeleted = true;
+            await db.SaveChangesAsync();
+        }
+        Assert.Equal(1, await service.GetNextSequenceNumberAsync(series, centre, day));
     }
 }

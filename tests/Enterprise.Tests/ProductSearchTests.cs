@@ -77,7 +77,8 @@ public class ProductSearchTests(ServerFixture server) : IAsyncLifetime
     {
         ProductType eggs = await AddTypeAsync(["OVO-M", "OVO-L"]);
         ProductType boxes = await AddTypeAsync(["CX-M"]);
-        ProductSearchVM search = await OpenAsync(defaultProductTypeId: eggs.Id);
+        var callerFilter = new ProductFilter();
+        ProductSearchVM search = await OpenAsync(callerFilter, defaultProductTypeId: eggs.Id);
         Assert.Contains(search.ProductTypes, t => t.Id == boxes.Id);
         Assert.Equal(["OVO-L", "OVO-M"], search.Items.Select(i => i.Code).Order());
 
@@ -89,6 +90,7 @@ public class ProductSearchTests(ServerFixture server) : IAsyncLifetime
         search.SearchQuery = "ovo-l description";
         await search.SearchCommand.ExecuteAsync(null);
         Assert.Equal(["OVO-L"], search.Items.Select(i => i.Code));
+        Assert.Null(callerFilter.ProductTypeIds);
     }
 
     [Fact]
@@ -103,7 +105,8 @@ public class ProductSearchTests(ServerFixture server) : IAsyncLifetime
             db.StockMovements.AddRange(
                 new StockMovement { ProductId = a.Id, LocationId = store.Id, Quantity = 120 },
                 new StockMovement { ProductId = a.Id, LocationId = store.Id, Quantity = -20.5m },
-                new StockMovement { ProductId = a.Id, LocationId = Guid.NewGuid(), Quantity = 30 });
+                new StockMovement { ProductId = a.Id, LocationId = Guid.NewGuid(), Quantity = 30 },
+                new StockMovement { ProductId = a.Id, LocationId = store.Id, Quantity = 1000, IsDeleted = true });
             await db.SaveChangesAsync();
         }
         var filter = new ProductFilter { ProductTypeIds = [eggs.Id!.Value] };
@@ -146,6 +149,22 @@ public class ProductSearchTests(ServerFixture server) : IAsyncLifetime
         await _eventStore.PublishAsync(new EntityChangedEvent<Product, Guid>(added.Id.Value));
 
         Assert.Equal(["OVO-1", "OVO-2"], search.Items.Select(i => i.Code).Order());
+    }
+
+    [Fact]
+    public async Task A_failed_load_is_reported_as_an_internal_error()
+    {
+        _apiClient.Dispose();
+
+        var search = new ProductSearchVM();
+        for (var waited = 0; _dialogs.Shown.Count == 0; waited += 10)
+        {
+            Assert.True(waited < 10_000, "no error was shown");
+            await Task.Delay(10);
+        }
+
+        Assert.Equal(("Erro interno", MessageDialogIcon.Error), (_dialogs.Shown[0].Caption, _dialogs.Shown[0].Icon));
+        Assert.Empty(search.Items);
     }
 
     /// <summary>
@@ -193,12 +212,12 @@ public class ProductSearchTests(ServerFixture server) : IAsyncLifetime
 
     private sealed class TestDialogs : IMessageDialogManager
     {
-        public List<string> Shown { get; } = [];
+        public List<(string Text, string Caption, MessageDialogIcon Icon)> Shown { get; } = [];
 
         public MessageDialogResult Show(string messageBoxText, string caption = "", MessageDialogButton button = MessageDialogButton.OK,
             MessageDialogIcon icon = MessageDialogIcon.None)
         {
-            Shown.Add(messageBoxText);
+            Shown.Add((messageBoxText, caption, icon));
             return MessageDialogResult.OK;
         }
     }
