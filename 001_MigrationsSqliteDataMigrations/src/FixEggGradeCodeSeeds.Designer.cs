@@ -1,4 +1,3 @@
-using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 
@@ -14,21 +13,7 @@ namespace Migrations.Sqlite.Data.Migrations
         /// </summary>
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
-            modelBuilder.Entity("TerminalScreens", b =>
-            {
-                b.Property<string>("Id").HasColumnType("TEXT");
-                b.Property<DateTime>("CreateDateTimeUTC").HasColumnType("TEXT");
-                b.Property<string>("CreateUser").HasColumnType("TEXT");
-                b.Property<string>("KeyCode").HasColumnType("TEXT");
-                b.Property<DateTime>("LastUpdateDateTimeUTC").HasColumnType("TEXT");
-                b.Property<string>("LastUpdateUser").HasColumnType("TEXT");
-                b.Property<string>("LegacyDatastore").HasColumnType("TEXT");
-                b.Property<string>("LegacyKeyValue").HasColumnType("TEXT");
-                b.Property<string>("Project").HasColumnType("TEXT");
-                b.Property<string>("Table").HasColumnType("TEXT");
-                b.HasKey("Id");
-                b.ToTable("TerminalScreens");
-            });
+            InsertEggsReceiptIntoTerminalScreen.BuildTerminalScreens(modelBuilder);
         }
     }
 }

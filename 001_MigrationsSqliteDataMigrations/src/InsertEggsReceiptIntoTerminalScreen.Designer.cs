@@ -20,6 +20,21 @@ namespace Migrations.Sqlite.Data.Migrations
         /// </summary>
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
+            BuildTerminalScreens(modelBuilder);
+            modelBuilder.Entity("suppliers", b =>
+            {
+                b.Property<Guid>("Id").HasColumnType("TEXT");
+                b.Property<string>("Name").IsRequired().HasColumnType("TEXT");
+                b.HasKey("Id");
+                b.ToTable("suppliers", "dataentry");
+            });
+        }
+
+        /// <summary>
+        /// The TerminalScreens table, as InitialCreate makes it.
+        /// </summary>
+        internal static void BuildTerminalScreens(ModelBuilder modelBuilder)
+        {
             modelBuilder.Entity("TerminalScreens", b =>
             {
                 b.Property<string>("Id").HasColumnType("TEXT");
@@ -34,13 +49,6 @@ namespace Migrations.Sqlite.Data.Migrations
                 b.Property<string>("Table").HasColumnType("TEXT");
                 b.HasKey("Id");
                 b.ToTable("TerminalScreens");
-            });
-            modelBuilder.Entity("suppliers", b =>
-            {
-                b.Property<Guid>("Id").HasColumnType("TEXT");
-                b.Property<string>("Name").IsRequired().HasColumnType("TEXT");
-                b.HasKey("Id");
-                b.ToTable("suppliers", "dataentry");
             });
         }
     }
