@@ -1,3 +1,4 @@
+using System.Net.WebSockets;
 using Microsoft.AspNetCore.Http.Features;
 using Microsoft.EntityFrameworkCore;
 using Server;
@@ -66,7 +67,14 @@ app.Map("/hub", async context =>
     using var jsonRpc = new JsonRpc(new WebSocketMessageHandler(webSocket));
     jsonRpc.AddLocalRpcTarget<IApiHub>(scope.ServiceProvider.GetRequiredService<ApiHub>(), null);
     jsonRpc.StartListening();
-    await jsonRpc.Completion;
+    try
+    {
+        await jsonRpc.Completion;
+    }
+    catch (WebSocketException)
+    {
+        // The client went away without closing the socket: its connection simply ends.
+    }
 });
 
 app.Run();

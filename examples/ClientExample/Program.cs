@@ -13,7 +13,7 @@ using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using Shared.Ui.Interfaces;
 
-var apiClient = new ApiClient();
+using var apiClient = new ApiClient();
 await apiClient.ConnectAsync(new Uri(args.Length > 0 ? args[0] : "ws://127.0.0.1:5080/hub"));
 
 var services = new ServiceCollection()
