@@ -44,7 +44,7 @@ using (var scope = app.Services.CreateScope())
 
 app.UseWebSockets();
 
-// Every socket accepted from here on offers per-message-deflate.
+// Every socket accepted from here on takes up per-message-deflate when the client offers it.
 app.Use((context, next) =>
 {
     var webSocketFeature = context.Features.Get<IHttpWebSocketFeature>();

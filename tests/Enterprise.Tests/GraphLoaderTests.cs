@@ -58,6 +58,19 @@ public sealed class GraphLoaderTests : IDisposable
         await Assert.ThrowsAsync<InvalidOperationException>(() => new EfGraphLoader(_db, _repos).LoadAsync(farms, ["Silos"]));
     }
 
+    [Fact]
+    public async Task A_second_provider_with_another_repository_class_loads_through_its_own_class()
+    {
+        _db.Add(new Farm { Name = "Serra", Region = new Region { Name = "Norte" } });
+        await _db.SaveChangesAsync();
+        List<Farm> first = await _db.Farms.AsNoTracking().ToListAsync(), second = await _db.Farms.AsNoTracking().ToListAsync();
+
+        await new EfGraphLoader(_db, _repos).LoadAsync(first, ["Region"]);
+        await new EfGraphLoader(_db, new SyncRepoProvider(_db)).LoadAsync(second, ["Region"]);
+
+        Assert.Equal("Norte", second.Single().Region?.Name);
+    }
+
     private class Region
     {
         public Guid Id { get; set; }
@@ -106,6 +119,20 @@ public sealed class GraphLoaderTests : IDisposable
             asked.AddRange(wanted);
             return await db.Set<T>().AsNoTracking().Where(e => wanted.Contains(EF.Property<Guid>(e, "Id"))).ToListAsync(ct);
         }
+    }
+
+    private class SyncRepository<T>(GraphContext db) where T : class
+    {
+        public List<T> GetByIds(IEnumerable<Guid> ids)
+        {
+            Guid[] wanted = [.. ids];
+            return [.. db.Set<T>().AsNoTracking().Where(e => wanted.Contains(EF.Property<Guid>(e, "Id")))];
+        }
+    }
+
+    private class SyncRepoProvider(GraphContext db) : IRepoProvider
+    {
+        public object GetRepo(Type entityType) => Activator.CreateInstance(typeof(SyncRepository<>).MakeGenericType(entityType), db)!;
     }
 
     /// <summary>

@@ -38,7 +38,7 @@ public class MigrationTests
 
         migrator.Migrate();
 
-        Assert.Equal(["SPECIAL", "A", "AA", "AAA"], EggGradeGuids.Select(g => Scalar(db, $"SELECT code FROM egg_grade WHERE guid = '{g}'")));
+        Assert.Equal(["SPECIAL", "A", "AA", "AAA"], EggGradeGuids.Select(g => Scalar(db, "SELECT code FROM egg_grade WHERE guid = $guid", g)));
         Assert.Equal(["C-EGGRECEIVELOCATION", "C-EGGRECEIVENUMBER", "C-FARMLICENSENUMBER"],
             Column(db, "SELECT KeyCode FROM TerminalScreens ORDER BY KeyCode"));
         Assert.All(SupplierColumns, c => Assert.Equal("", Scalar(db, $"SELECT {c} FROM suppliers")));
@@ -50,7 +50,7 @@ public class MigrationTests
 
         migrator.Migrate("InitialCreate");
 
-        Assert.All(EggGradeGuids, g => Assert.Null(Scalar(db, $"SELECT code FROM egg_grade WHERE guid = '{g}'")));
+        Assert.All(EggGradeGuids, g => Assert.Null(Scalar(db, "SELECT code FROM egg_grade WHERE guid = $guid", g)));
         Assert.Equal(0L, Scalar(db, "SELECT COUNT(*) FROM TerminalScreens"));
         Assert.Equal(["Id", "Name"], Column(db, "SELECT name FROM pragma_table_info('suppliers')"));
         Assert.Equal(["Id", "ProductId"], Column(db, "SELECT name FROM pragma_table_info('BillOfMaterials')"));
@@ -60,15 +60,17 @@ public class MigrationTests
         Assert.Equal(1L, Scalar(db, "SELECT COUNT(*) FROM suppliers"));
     }
 
-    private static object? Scalar(AppDbContext db, string sql) => Column(db, sql).Single();
+    private static object? Scalar(AppDbContext db, string sql, string? guid = null) => Column(db, sql, guid).Single();
 
-    private static List<object?> Column(AppDbContext db, string sql)
+    private static List<object?> Column(AppDbContext db, string sql, string? guid = null)
     {
         var connection = db.Database.GetDbConnection();
         if (connection.State != System.Data.ConnectionState.Open)
             connection.Open();
         using var command = connection.CreateCommand();
         command.CommandText = sql;
+        if (guid is not null)
+            ((Microsoft.Data.Sqlite.SqliteCommand)command).Parameters.AddWithValue("$guid", guid);
         using var reader = command.ExecuteReader();
         var values = new List<object?>();
         while (reader.Read())

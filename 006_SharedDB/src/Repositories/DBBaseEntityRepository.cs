@@ -9,8 +9,8 @@ using Shared.DB.Interfaces;
 namespace Shared.DB.Repositories;
 
 /// <summary>
-/// Reads and writes one entity type. Soft-deleted rows are left out unless asked for, and the
-/// search text is matched, ignoring case, against every field in <see cref="SearchFields"/>.
+/// Reads and writes one entity type. Lists leave soft-deleted rows out unless asked for, a row
+/// found by id is returned even when deleted, and the search text is matched, ignoring case, against every field in <see cref="SearchFields"/>.
 /// </summary>
 public abstract class DBBaseEntityRepository<T>(AppDbContext dbContext) : IBaseEntityRepository<T> where T : BaseDbEntity
 {
@@ -64,7 +64,7 @@ public abstract class DBBaseEntityRepository<T>(AppDbContext dbContext) : IBaseE
     public async Task<T> UpdateAsync(T entity)
     {
         T stored = await _dbContext.Set<T>().FindAsync(entity.Id)
-                   ?? throw new InvalidOperationException($"{typeof(T).Name} {entity.Id} not found.");
+                   ?? throw new InvalidOperationException($"O registo {entity.Id} não existe.");
         _dbContext.Entry(stored).CurrentValues.SetValues(entity);
         await _dbContext.SaveChangesAsync();
         return stored;

@@ -18,7 +18,6 @@ public class DBInventoryService(AppDbContext dbContext) : IInventoryService
         if (filter.LocationIds is not null)
             movements = movements.Where(m => m.LocationId != null && filter.LocationIds.Contains(m.LocationId.Value));
 
-        // SQLite cannot sum decimals, so the quantities are added up here.
         var quantities = await movements.Select(m => new { ProductId = m.ProductId!.Value, m.Quantity }).ToListAsync();
         return quantities.GroupBy(m => m.ProductId).ToDictionary(g => g.Key, g => g.Sum(m => m.Quantity));
     }

@@ -25,7 +25,7 @@ public sealed class EfGraphLoader
     private static readonly ConcurrentDictionary<PlanCacheKey, IncludePlan> _planCache = new();
     private static readonly ConcurrentDictionary<(Type DeclaringType, string PropName), Delegate> _getterCache = new();
     private static readonly ConcurrentDictionary<(Type DeclaringType, string PropName), Delegate> _setterCache = new();
-    private static readonly ConcurrentDictionary<Type, RepoInvoker> _repoInvokerCache = new();
+    private static readonly ConcurrentDictionary<(Type Entity, Type Repo), RepoInvoker> _repoInvokerCache = new();
 
     // query delegates: (dependentClrType, fkName, pkName) -> Func<DbContext, IReadOnlyCollection<Guid>, CT, Task<List<Guid>>>
     private static readonly ConcurrentDictionary<(Type Dependent, string FkName, string PkName), Delegate> _dependentIdsQueryCache = new();
@@ -591,7 +591,7 @@ public sealed class EfGraphLoader
             if (missing.Length > 0)
             {
                 var repoObj = _repos.GetRepo(entityType);
-                var invoker = _repoInvokerCache.GetOrAdd(entityType, t => RepoInvoker.Create(t, repoObj.GetType()));
+                var invoker = _repoInvokerCache.GetOrAdd((entityType, repoObj.GetType()), static k => RepoInvoker.Create(k.Entity, k.Repo));
 
                 var loaded = await invoker.GetByIds(repoObj, missing, ct).ConfigureAwait(false);
 
@@ -896,8 +896,8 @@ public sealed class EfGraphLoader
         public required Func<object, IEnumerable<Guid>, CancellationToken, Task<IReadOnlyList<object>>> GetByIds { get; init; }
 
         /// <summary>
-        /// Builds one compiled call to GetByIds for an entity type. The result is cached per type
-        /// in _repoInvokerCache, and the repository object is cast to its own type on every call.
+        /// Builds one compiled call to GetByIds for an entity type. The result is cached per entity
+        /// and repository type in _repoInvokerCache, and the repository object is cast to its own type on every call.
         /// </summary>
         public static RepoInvoker Create(Type entityClrType, Type repoType)
         {

@@ -44,4 +44,7 @@ public partial class ProductPackagingTypeDetailWindow : BackofficeWindow
     // COMMANDS
     //===========================================
     private void CancelClick(object sender, RoutedEventArgs e) { Close(); }
+
+    // Click runs before the command, so a quantity typed before Enter reaches the view model first.
+    private void SaveClick(object sender, RoutedEventArgs e) => QuantityBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
 }

@@ -3,12 +3,8 @@ using System.Windows;
 namespace Shared.Wpf.Components;
 
 /// <summary>
-/// Base of the back office's windows; each opens centred on the screen.
+/// Base of the back office's windows.
 /// </summary>
 public class BackofficeWindow : Window
 {
-    public BackofficeWindow()
-    {
-        WindowStartupLocation = WindowStartupLocation.CenterScreen;
-    }
 }
