@@ -41,7 +41,6 @@ public partial class App : Application
         }
 
         ServiceLocator.SetServiceProvider(new ServiceCollection()
-            .AddLogging()
             .AddSingleton<IApiClient>(apiClient)
             .AddSingleton<IEntityEventStore, EntityEventStore>()
             .AddSingleton(messageDialogManager)

@@ -897,7 +897,8 @@ public sealed class EfGraphLoader
 
         /// <summary>
         /// Builds one compiled call to GetByIds for an entity type. The result is cached per entity
-        /// and repository type in _repoInvokerCache, and the repository object is cast to its own type on every call.
+        /// and repository type in _repoInvokerCache, and the repository object is cast to its own
+        /// type on every call.
         /// </summary>
         public static RepoInvoker Create(Type entityClrType, Type repoType)
         {
