@@ -28,6 +28,7 @@ public partial class ProductSearchVM : ObservableObject
     private readonly IUIThreadHelper _uiThreadHelper;
     private readonly ProductFilter? _filter;
     private readonly Location? _stockLocation;
+    private readonly Func<EntityChangedEvent<Product, Guid>, Task> _productChangedHandler;
 
     public Action<bool, Product?>? RequestClose;
 
@@ -84,8 +85,10 @@ public partial class ProductSearchVM : ObservableObject
 
         _stockLocation = stockLocation;
 
-        // Any product change anywhere reloads the current page with the current search and paging.
-        _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>(_ => RefreshItemsAsync());
+        // Any product change anywhere reloads the current page with the current search and paging,
+        // until the dialog closes.
+        _productChangedHandler = _ => RefreshItemsAsync();
+        _entityEventStore.RegisterHandler(_productChangedHandler);
 
         // Fire-and-forget: errors are handled inside InitializeAsync, which reports them and
         // closes the dialog.
@@ -105,6 +108,7 @@ public partial class ProductSearchVM : ObservableObject
             _messageDialogService.Show(ex.Message, "Erro interno", MessageDialogButton.OK, MessageDialogIcon.Error);
             // RequestClose may still be unassigned if this fails before the view subscribes, in
             // which case nothing closes.
+            _entityEventStore.UnregisterHandler(_productChangedHandler);
             RequestClose?.Invoke(false, null);
         }
     }
@@ -187,6 +191,7 @@ public partial class ProductSearchVM : ObservableObject
     [RelayCommand]
     public void Cancel()
     {
+        _entityEventStore.UnregisterHandler(_productChangedHandler);
         RequestClose?.Invoke(false, null);
     }
 
@@ -200,6 +205,7 @@ public partial class ProductSearchVM : ObservableObject
         }
 
         // Closes with true and the product entity taken from the selected model.
+        _entityEventStore.UnregisterHandler(_productChangedHandler);
         RequestClose?.Invoke(true, SelectedItem.GetEntity());
     }
 
@@ -266,11 +272,19 @@ public partial class ProductSearchVM : ObservableObject
     }
 
     /// <summary>
-    /// Every change to SearchQuery, including ClearSearch, reloads items immediately; the returned
-    /// task is discarded.
+    /// Every change to SearchQuery, including ClearSearch, reloads items immediately; a failed
+    /// reload is reported as an internal error.
     /// </summary>
-    partial void OnSearchQueryChanged(string oldValue, string newValue)
+    async partial void OnSearchQueryChanged(string oldValue, string newValue)
     {
-        _ = RefreshItemsAsync();
+        try
+        {
+            await RefreshItemsAsync();
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, nameof(OnSearchQueryChanged));
+            _messageDialogService.Show(ex.Message, "Erro interno", MessageDialogButton.OK, MessageDialogIcon.Error);
+        }
     }
 }

@@ -49,6 +49,19 @@ public sealed class GraphLoaderTests : IDisposable
     }
 
     [Fact]
+    public async Task Fills_a_collection_declared_as_a_set()
+    {
+        var brown = new Breed { Name = "Isa Brown" };
+        _db.Add(new Farm { Name = "Serra", Houses = [new House { Code = "P1", Breed = brown }, new House { Code = "P2", Breed = brown }] });
+        await _db.SaveChangesAsync();
+        List<Breed> breeds = await _db.Breeds.AsNoTracking().ToListAsync();
+
+        await new EfGraphLoader(_db, _repos).LoadAsync(breeds, ["Houses"]);
+
+        Assert.Equal(["P1", "P2"], breeds.Single().Houses.Select(h => h.Code).Order());
+    }
+
+    [Fact]
     public async Task An_unknown_navigation_throws()
     {
         _db.Add(new Farm { Name = "Serra" });
@@ -81,6 +94,7 @@ public sealed class GraphLoaderTests : IDisposable
     {
         public Guid Id { get; set; }
         public string Name { get; set; } = "";
+        public HashSet<House> Houses { get; set; } = [];
     }
 
     private class Farm

@@ -135,11 +135,22 @@ public class ProductSearchTests(ServerFixture server) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task A_changed_product_reloads_the_page()
+    public async Task A_changed_product_reloads_the_page_until_the_dialog_closes()
     {
         ProductType eggs = await AddTypeAsync(["OVO-1"]);
         ProductSearchVM search = await OpenAsync(new ProductFilter { ProductTypeIds = [eggs.Id!.Value] });
-        Product added = new() { Id = Guid.NewGuid(), Code = "OVO-2", ProductTypeId = eggs.Id };
+
+        await AddProductAndPublishAsync(eggs, "OVO-2");
+        Assert.Equal(["OVO-1", "OVO-2"], search.Items.Select(i => i.Code).Order());
+
+        search.CancelCommand.Execute(null);
+        await AddProductAndPublishAsync(eggs, "OVO-3");
+        Assert.Equal(["OVO-1", "OVO-2"], search.Items.Select(i => i.Code).Order());
+    }
+
+    private async Task AddProductAndPublishAsync(ProductType productType, string code)
+    {
+        Product added = new() { Id = Guid.NewGuid(), Code = code, ProductTypeId = productType.Id };
         using (var db = server.OpenDatabase())
         {
             db.Products.Add(added);
@@ -147,8 +158,6 @@ public class ProductSearchTests(ServerFixture server) : IAsyncLifetime
         }
 
         await _eventStore.PublishAsync(new EntityChangedEvent<Product, Guid>(added.Id.Value));
-
-        Assert.Equal(["OVO-1", "OVO-2"], search.Items.Select(i => i.Code).Order());
     }
 
     [Fact]

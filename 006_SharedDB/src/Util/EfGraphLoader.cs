@@ -512,13 +512,19 @@ public sealed class EfGraphLoader
         if (prop.SetMethod != null)
             setter = (o, v) => prop.SetValue((TDecl)o, (TProp)v!);
 
-        // When the property has a setter, a new List<TItem> replaces the collection. Otherwise the
-        // existing instance is cleared and refilled; if it is null, nothing is written.
+        // The new collection is a List<TItem> where the property takes one, else a HashSet<TItem>
+        // (a set property), else a new TProp.
+        Func<int, ICollection<TItem>> newCollection = typeof(TProp).IsAssignableFrom(typeof(List<TItem>)) ? count => new List<TItem>(count)
+            : typeof(TProp).IsAssignableFrom(typeof(HashSet<TItem>)) ? count => new HashSet<TItem>(count)
+            : _ => (ICollection<TItem>)Activator.CreateInstance<TProp>()!;
+
+        // When the property has a setter, a new collection replaces it. Otherwise the existing
+        // instance is cleared and refilled; if it is null, nothing is written.
         return (owner, items) =>
         {
             if (setter != null)
             {
-                var list = new List<TItem>(items.Count);
+                var list = newCollection(items.Count);
                 foreach (var x in items) list.Add((TItem)x);
                 setter(owner, list);
                 return;

@@ -49,7 +49,7 @@ public partial class OldProductUomDetailVM : ObservableObject
         UomsView.GroupDescriptions.Add(new EntityByIdGroupDescription<UOM, UOMCategory>(u => u.Category));
 
         // The load is started without being awaited, so the constructor returns before the units
-        // exist and any exception in it goes unobserved.
+        // exist; a failed load is reported as an internal error.
         _ = InitializeAsync(productUom);
     }
 
@@ -58,12 +58,19 @@ public partial class OldProductUomDetailVM : ObservableObject
     /// </summary>
     private async Task InitializeAsync(ProductUom productUom)
     {
-        // Wait for refresh data, then prepare a new product unit or load the given one
-        await RefreshDataAsync();
-        if (productUom == null)
-            PrepareNewProductUom();
-        else
-            LoadProductUom(productUom);
+        try
+        {
+            // Wait for refresh data, then prepare a new product unit or load the given one
+            await RefreshDataAsync();
+            if (productUom == null)
+                PrepareNewProductUom();
+            else
+                LoadProductUom(productUom);
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError(ex.Message, "Erro interno");
+        }
     }
 
     private async Task RefreshDataAsync()

@@ -173,7 +173,18 @@ namespace PolyType.SourceGenerator
                 DeclaringType = StockLevel,
                 ParametersFactory = __CreateConstructorParameters_StockLevel,
                 ArgumentStateConstructor = static () => new global::PolyType.SourceGenModel.SmallArgumentState<(global::Shared.Common.Entities.Product, global::Shared.Common.Entities.ProductPackaging, global::Shared.Common.Entities.Location, global::Shared.Common.Entities.HandlingUnit, global::Shared.Common.Entities.Lot, global::Shared.Common.Entities.UOM, global::System.Decimal, (global::System.Decimal, global::System.Decimal))>(default, 9, __RequiredMembersMask_StockLevel),
-                ParameterizedConstructor = static (ref state) => new global::Shared.Common.ValueObjects.StockLevel(),
+                ParameterizedConstructor = static (ref state) => new global::Shared.Common.ValueObjects.StockLevel
+                {
+                    Product = state.Arguments.Item1,
+                    ProductPackaging = state.Arguments.Item2,
+                    Location = state.Arguments.Item3,
+                    HandlingUnit = state.Arguments.Item4,
+                    Lot = state.Arguments.Item5,
+                    UOM = state.Arguments.Item6,
+                    Quantity = state.Arguments.Item7,
+                    Available = state.Arguments.Item8.Item1,
+                    UOMFactor = state.Arguments.Item8.Item2,
+                },
                 MethodBaseFactory = static () => typeof(global::Shared.Common.ValueObjects.StockLevel).GetConstructor(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, null, System.Type.EmptyTypes, null),
                 IsPublic = true,
             };

@@ -20,6 +20,15 @@ public class EntityEventStore : IEntityEventStore
         }
     }
 
+    public void UnregisterHandler<TEvent>(Func<TEvent, Task> handler)
+    {
+        lock (_handlers)
+        {
+            if (_handlers.TryGetValue(typeof(TEvent), out var handlers))
+                handlers.Remove(handler);
+        }
+    }
+
     public async Task PublishAsync<TEvent>(TEvent @event)
     {
         Delegate[] handlers;
