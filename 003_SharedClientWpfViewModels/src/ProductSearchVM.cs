@@ -106,9 +106,9 @@ public partial class ProductSearchVM : ObservableObject
         {
             _logger.LogError(ex, nameof(InitializeAsync));
             _messageDialogService.Show(ex.Message, "Erro interno", MessageDialogButton.OK, MessageDialogIcon.Error);
+            _entityEventStore.UnregisterHandler(_productChangedHandler);
             // RequestClose may still be unassigned if this fails before the view subscribes, in
             // which case nothing closes.
-            _entityEventStore.UnregisterHandler(_productChangedHandler);
             RequestClose?.Invoke(false, null);
         }
     }
