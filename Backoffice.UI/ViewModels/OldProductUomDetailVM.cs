@@ -131,15 +131,15 @@ public partial class OldProductUomDetailVM : ObservableObject
     {
         if (oldValue != null)
         {
-            oldValue.PropertyChanged -= BomLineModel_PropertyChanged;
+            oldValue.PropertyChanged -= ProductUomModel_PropertyChanged;
             oldValue?.Dispose();
         }
             
         if (newValue != null)
-            newValue.PropertyChanged += BomLineModel_PropertyChanged;
+            newValue.PropertyChanged += ProductUomModel_PropertyChanged;
     }
 
-    private void BomLineModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+    private void ProductUomModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
         // Only IsChanged affects whether Save can run, so other property changes do not re-query
         // the command.

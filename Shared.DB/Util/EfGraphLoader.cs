@@ -238,7 +238,7 @@ public sealed class EfGraphLoader
                 var dependentFkGetter = CompileNullableGuidGetter(targetClrType, fkProp);
                 var collWriter = BuildCollectionWriter(sourceClrType, navPropInfo, targetClrType);
 
-                // Resolves to GetDependentIdsQuery2, which compiles a delegate with fkName and
+                // Resolves to GetBoundDependentIdsQuery, which compiles a delegate with fkName and
                 // pkName bound as constants.
                 var queryDeps = GetDependentIdsQuery(targetClrType, fkProp.Name, targetPk.Name, true);
 
@@ -394,7 +394,7 @@ public sealed class EfGraphLoader
         return lambda.Compile();
     }
 
-    private static Func<DbContext, IReadOnlyCollection<Guid>, CancellationToken, Task<List<Guid>>> GetDependentIdsQuery2(Type dependentClrType, string fkName, string pkName)
+    private static Func<DbContext, IReadOnlyCollection<Guid>, CancellationToken, Task<List<Guid>>> GetBoundDependentIdsQuery(Type dependentClrType, string fkName, string pkName)
     {
         var key = (dependentClrType, fkName, pkName);
         var del = _dependentIdsQueryCache.GetOrAdd(key, _ => CreateBoundDependentIdsQueryDelegate(dependentClrType, fkName, pkName));
@@ -403,7 +403,7 @@ public sealed class EfGraphLoader
 
     private static Func<DbContext, IReadOnlyCollection<Guid>, CancellationToken, Task<List<Guid>>> GetDependentIdsQuery(Type dependentClrType, string fkName, string pkName, bool b = true)
     {
-        return GetDependentIdsQuery2(dependentClrType, fkName, pkName);
+        return GetBoundDependentIdsQuery(dependentClrType, fkName, pkName);
     }
 
     private static Func<object, Guid> CompileGuidGetter(Type declaringType, IProperty efProperty)
@@ -430,7 +430,7 @@ public sealed class EfGraphLoader
         if (prop.PropertyType != typeof(Guid))
             throw new NotSupportedException("Expected Guid property: " + declaringType.Name + "." + prop.Name);
 
-        var lambda = Expression.Lambda<Func<object, Guid>>(Expression.Convert(member, typeof(Guid)), objParam).Compile();
+        var lambda = Expression.Lambda<Func<object, Guid>>(member, objParam).Compile();
         _getterCache.TryAdd(key, lambda);
         return lambda;
     }
@@ -506,11 +506,11 @@ public sealed class EfGraphLoader
 
         // The getter and setter here go through PropertyInfo on each call. Only the scalar getters
         // and the reference setters are compiled.
-        Func<object, ICollection<TItem>> getter = o => (ICollection<TItem>)(TProp)prop.GetValue((TDecl)o)!;
+        Func<object, ICollection<TItem>> getter = o => (ICollection<TItem>)prop.GetValue(o)!;
 
         Action<object, ICollection<TItem>>? setter = null;
         if (prop.SetMethod != null)
-            setter = (o, v) => prop.SetValue((TDecl)o, (TProp)v!);
+            setter = (o, v) => prop.SetValue(o, v);
 
         // The new collection is a List<TItem> where the property takes one, else a HashSet<TItem>
         // (a set property), else a new TProp.
